@@ -9,20 +9,20 @@ public class LevelsInfo : XmlInfo
 	public LevelsInfo (string assetName) : base(assetName){}
 	public LevelsInfo (XmlDocument xml) : base(xml){}
 
-	public List<LevelInfo> levels;
+	public List<ItemInfo> levels;
 
 	public override void Parse (XmlNode xml)
 	{
 		// The levels list is rebuilt on every Parse, so earlier entries are dropped.
 		base.Parse (xml);
-		levels = new List<LevelInfo>();
+		levels = new List<ItemInfo>();
 		// The path is positional: the second child, then its first child. Any extra node before
 		// these shifts the indices.
 		XmlNodeList list = xml.ChildNodes[1].ChildNodes[0].ChildNodes;
 
 		foreach(XmlNode i in list)
 		{
-			LevelInfo li = new LevelInfo();
+			ItemInfo li = new ItemInfo();
 			li.Parse(i);
 			levels.Add(li);
 		}
