@@ -35,6 +35,7 @@ public class MFinish : MScene {
 		};
 		getButton( "Replay").onClick = delegate(MButton btn) {
 			getSound( "UpSnd").play();
+			Time.timeScale = 1;
 			Application.LoadLevel( "Game" );
 		};
 		

@@ -41,6 +41,7 @@ public class MPause : MScene {
 		};
 		getButton( "Replay").onClick = delegate(MButton btn) {
 			getSound( "UpSnd").play();		
+			Time.timeScale = 1;
 			Application.LoadLevel( "Game" );
 		};
 		textLabel.GetComponent<MLabel>().text=Localization.getText("pause");

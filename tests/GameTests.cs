@@ -145,6 +145,7 @@ public class GameTests {
 		Assert.Equal((false, 1f), (game.pause.activeSelf, Time.timeScale));
 
 		Assert.Contains("progress \"0%\"", Play("click PauseBtn", "click Replay"));
+		Assert.Equal(1, Time.timeScale);
 		Assert.StartsWith("[Menu]", Play("click PauseBtn", "click MenuButton"));
 	}
 
@@ -154,7 +155,7 @@ public class GameTests {
 		PlayFigure(2);
 		Play(lose);
 		Play("click Replay");
-		Assert.False(game.finish.activeSelf);
+		Assert.Equal((false, 1f), (game.finish.activeSelf, Time.timeScale));
 		Play(lose);
 		Assert.StartsWith("[Selecter]", Play("click Resume"));
 		Assert.Equal(1, Time.timeScale);
