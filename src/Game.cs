@@ -89,9 +89,7 @@ public void Complete(bool complete,int stars)
 	{
 		MApplication.instance.profile.allcount++;
 		getLabel("progress").renderer.enabled=false;
-		MFinish tmp = finish.GetComponent("MFinish") as MFinish;
-		MLabel textLable= tmp.textLabel;
-		textLable.text = Localization.getText(complete?"correct":"notcorrect");
+		finish.GetComponent<MFinish>().textLabel.text = Localization.getText(complete?"correct":"notcorrect");
 		Time.timeScale = 0;
 		finish.SetActive(true);
 		getButton("PauseBtn").alpha = 0;

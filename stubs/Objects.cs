@@ -47,7 +47,6 @@ public class GameObject : Object {
 		return component;
 	}
 	public Component GetComponent(Type type) { return components.Find(type.IsInstanceOfType); }
-	public Component GetComponent(string type) { return components.Find(c => c.GetType().Name == type); }
 	public T GetComponent<T>() where T : Component { return GetComponent(typeof(T)) as T; }
 	public Renderer renderer { get { return GetComponent<Renderer>(); } }
 
@@ -69,7 +68,6 @@ public class Component : Object {
 	public override string name { get { return gameObject.name; } }
 	protected override bool gone { get { return gameObject.destroyed; } }
 
-	public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 	public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 	public T[] GetComponentsInChildren<T>(bool includeInactive) {
 		List<T> found = new List<T>();
