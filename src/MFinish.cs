@@ -11,8 +11,7 @@ public class MFinish : MScene {
 	{
 		base.InitGui();
 		
-		MSprite back = (MSprite)this.back.GetComponent(typeof(MSprite));
-		back.alpha = 0.5f;
+		back.GetComponent<MSprite>().alpha = 0.5f;
 		
 		getButton( "MenuButton").onDown = delegate(MButton btn) {
 			getSound( "DownSnd").play();
