@@ -51,20 +51,14 @@ public class Settings : MScene {
 		};
 		// Every slider update writes PlayerPrefs and saves, so dragging saves on each change.
 		mslider.onUpdate = delegate(MSlider sld) {
-			var float_val = mslider.value;
-			MApplication.instance.profile.musicVolume = float_val;
-			MMusic.volume = float_val;
+			MApplication.instance.profile.musicVolume = mslider.value;
+			MMusic.volume = mslider.value;
 			mbtn.alpha = MMusic.volume == 0 ? 0.5f : 1;
 		};
 		sslider.onUpdate = delegate(MSlider sld) {
-			var float_val = sslider.value;
-
-				MApplication.instance.profile.soundVolume = float_val;
-				MSound.volume = float_val;
-				sbtn.alpha = MSound.volume == 0 ? 0.5f : 1;
-				
-
-
+			MApplication.instance.profile.soundVolume = sslider.value;
+			MSound.volume = sslider.value;
+			sbtn.alpha = MSound.volume == 0 ? 0.5f : 1;
 		};
 
 		distribToLayer();
