@@ -13,7 +13,7 @@ public class BaseProfile {
 				save();
 			}
 			// Any stored value other than 1 reads as false.
-			return PlayerPrefs.GetInt("isSound") == 1 ? true : false;
+			return PlayerPrefs.GetInt("isSound") == 1;
 		}
 		set {
 			PlayerPrefs.SetInt("isSound", value ? 1 : 0);
@@ -26,7 +26,7 @@ public class BaseProfile {
 				PlayerPrefs.SetInt("isMusic", 1);
 				save();
 			}
-			return PlayerPrefs.GetInt("isMusic") == 1 ? true : false;
+			return PlayerPrefs.GetInt("isMusic") == 1;
 		}
 		set {
 			PlayerPrefs.SetInt("isMusic", value ? 1 : 0);
@@ -139,7 +139,7 @@ public class BaseProfile {
 	}
 
 	/// <summary>
-	/// Not read anywhere in the code shown.
+	/// Not read anywhere.
 	/// </summary>
 	public int maxLevels = 20;
 	public int levels {
