@@ -20,11 +20,11 @@ public class LevelsInfo : XmlInfo
 		// these shifts the indices.
 		XmlNodeList list = xml.ChildNodes[1].ChildNodes[0].ChildNodes;
 
-		foreach(XmlNode i in list)
+		foreach(XmlNode node in list)
 		{
-			ItemInfo li = new ItemInfo();
-			li.Parse(i);
-			levels.Add(li);
+			ItemInfo item = new ItemInfo();
+			item.Parse(node);
+			levels.Add(item);
 		}
 	}
 }
