@@ -69,7 +69,7 @@ public static class Player {
 			if (text != null) screen.Append(" \"" + (text.text ?? "").Replace("\n", "\\n") + "\"");
 			MSprite sprite = o.GetComponent<MSprite>();
 			if (sprite != null && sprite.alpha < 1) screen.Append(" alpha " + sprite.alpha);
-			if (sprite is MSlider) screen.Append(" value " + ((MSlider)sprite).value.ToString("0.00", CultureInfo.InvariantCulture));
+			if (sprite is MSlider slider) screen.Append(" value " + slider.value.ToString("0.00", CultureInfo.InvariantCulture));
 			ParticleSystem particles = o.GetComponent<ParticleSystem>();
 			if (particles != null && particles.enableEmission) screen.Append(" emitting");
 		}
